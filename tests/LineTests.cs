@@ -37,7 +37,7 @@ public class LineTests
     public void FilterLineLeftKeepsSideOfDirectedLine()
     {
         Line a = L(0, 0, 10, 10), b = L(2, 0, 2, 8), c = L(20, 5, 0, 5), d = L(-3, 7, 9, -5), e = L(6, 1, 8, 2);
-        List<Line> list = new List<Line> { a, b, c, d, e, null };
+        List<Line> list = new List<Line> { a, b, c, d, e, L(3, 0, 5, 6), null };
         Assert.Equal(new List<Line> { b, d }, LineFilter.filterLineLeft(list, L(4, 0, 4, 10)));
         Assert.Equal(new List<Line> { a, c, e }, LineFilter.filterLineLeft(list, L(4, 10, 4, 0)));
     }
